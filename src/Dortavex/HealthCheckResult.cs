@@ -23,7 +23,7 @@ namespace Dortavex {
     internal HealthCheckResult() { }
     [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
 
-    internal static readonly HealthCheckResult _unique_NoValue = (HealthCheckResult)(new _NoValue());
+    internal static readonly HealthCheckResult _unique_NoValue = new _NoValue();
     [System.Diagnostics.DebuggerNonUserCodeAttribute()]
     [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
     public static HealthCheckResult NoValue { [CompilationMapping(SourceConstructFlags.UnionCase, 0)] get { return _unique_NoValue; } }

@@ -39,7 +39,7 @@ namespace Dortavex.Internals
             [DebuggerNonUserCode]
             get
             {
-                return ((Object)this) is Timeout._Infinite;
+                return this is Timeout._Infinite;
             }
         }
 
@@ -57,7 +57,7 @@ namespace Dortavex.Internals
             [DebuggerNonUserCode]
             get
             {
-                return ((Object)this) is Timeout._Timeout;
+                return this is Timeout._Timeout;
             }
         }
 
@@ -67,7 +67,7 @@ namespace Dortavex.Internals
             [DebuggerNonUserCode]
             get
             {
-                return ((Object)this) is Timeout._Timeout ? 1 : 0;
+                return this is Timeout._Timeout ? 1 : 0;
             }
         }
 
@@ -94,16 +94,16 @@ namespace Dortavex.Internals
         {
             if (this != null)
             {
-                if (((Object)obj) != null)
+                if (obj != null)
                 {
-                    Int32 num = ((Object)this) is Timeout._Timeout ? 1 : 0;
-                    Int32 num2 = ((Object)obj) is Timeout._Timeout ? 1 : 0;
+                    Int32 num = this is Timeout._Timeout ? 1 : 0;
+                    Int32 num2 = obj is Timeout._Timeout ? 1 : 0;
                     if (num == num2)
                     {
-                        if (((Object)this) is Timeout._Timeout)
+                        if (this is Timeout._Timeout)
                         {
-                            Timeout._Timeout timeoutCase = (Timeout._Timeout)(Object)this;
-                            Timeout._Timeout timeoutCase2 = (Timeout._Timeout)(Object)obj;
+                            Timeout._Timeout timeoutCase = (Timeout._Timeout)this;
+                            Timeout._Timeout timeoutCase2 = (Timeout._Timeout)obj;
                             return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<Duration>(LanguagePrimitives.GenericComparer, timeoutCase.item, timeoutCase2.item);
                         }
                         else
@@ -126,7 +126,7 @@ namespace Dortavex.Internals
             }
             else
             {
-                if (((Object)obj) != null)
+                if (obj != null)
                 {
                     return -1;
                 }
@@ -152,16 +152,16 @@ namespace Dortavex.Internals
             Timeout timeout = (Timeout)obj;
             if (this != null)
             {
-                if (((Object)obj) != null)
+                if (obj != null)
                 {
                     Int32 num = this is Timeout._Timeout ? 1 : 0;
                     Int32 num2 = timeout is Timeout._Timeout ? 1 : 0;
                     if (num == num2)
                     {
-                        if (((Object)this) is Timeout._Timeout)
+                        if (this is Timeout._Timeout)
                         {
-                            Timeout._Timeout timeoutCase = (Timeout._Timeout)(Object)this;
-                            Timeout._Timeout timeoutCase2 = (Timeout._Timeout)(Object)timeout;
+                            Timeout._Timeout timeoutCase = (Timeout._Timeout)this;
+                            Timeout._Timeout timeoutCase2 = (Timeout._Timeout)timeout;
                             return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<Duration>(comp, timeoutCase.item, timeoutCase2.item);
                         }
                         else
@@ -181,7 +181,7 @@ namespace Dortavex.Internals
             }
             else
             {
-                if (((Object)obj) != null)
+                if (obj != null)
                 {
                     return -1;
                 }
@@ -198,9 +198,9 @@ namespace Dortavex.Internals
             if (this != null)
             {
                 Int32 num = 0;
-                if (((Object)this) is Timeout._Timeout)
+                if (this is Timeout._Timeout)
                 {
-                    Timeout._Timeout timeoutCase = (Timeout._Timeout)(Object)this;
+                    Timeout._Timeout timeoutCase = (Timeout._Timeout)this;
                     num = 1;
                     Int32 num2 = -1640531527;
                     Duration item = timeoutCase.item;
@@ -210,7 +210,7 @@ namespace Dortavex.Internals
                     return num3;
                 }
                 // Only Infinite reaches this point, so the result here is 0.
-                return ((Object)this) is Timeout._Timeout ? 1 : 0;
+                return this is Timeout._Timeout ? 1 : 0;
             }
             return 0;
         }
@@ -240,10 +240,10 @@ namespace Dortavex.Internals
                     Int32 num2 = timeout is Timeout._Timeout ? 1 : 0;
                     if (num == num2)
                     {
-                        if (((Object)this) is Timeout._Timeout)
+                        if (this is Timeout._Timeout)
                         {
-                            Timeout._Timeout timeoutCase = (Timeout._Timeout)(Object)this;
-                            Timeout._Timeout timeoutCase2 = (Timeout._Timeout)(Object)timeout;
+                            Timeout._Timeout timeoutCase = (Timeout._Timeout)this;
+                            Timeout._Timeout timeoutCase2 = (Timeout._Timeout)timeout;
                             return LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<Duration>(comp, timeoutCase.item, timeoutCase2.item);
                         }
                         else
@@ -263,7 +263,7 @@ namespace Dortavex.Internals
             }
             else
             {
-                return ((Object)obj) == null;
+                return obj == null;
             }
         }
 
@@ -271,16 +271,16 @@ namespace Dortavex.Internals
         {
             if (this != null)
             {
-                if (((Object)obj) != null)
+                if (obj != null)
                 {
-                    Int32 num = ((Object)this) is Timeout._Timeout ? 1 : 0;
-                    Int32 num2 = ((Object)obj) is Timeout._Timeout ? 1 : 0;
+                    Int32 num = this is Timeout._Timeout ? 1 : 0;
+                    Int32 num2 = obj is Timeout._Timeout ? 1 : 0;
                     if (num == num2)
                     {
-                        if (((Object)this) is Timeout._Timeout)
+                        if (this is Timeout._Timeout)
                         {
-                            Timeout._Timeout timeoutCase = (Timeout._Timeout)(Object)this;
-                            Timeout._Timeout timeoutCase2 = (Timeout._Timeout)(Object)obj;
+                            Timeout._Timeout timeoutCase = (Timeout._Timeout)this;
+                            Timeout._Timeout timeoutCase2 = (Timeout._Timeout)obj;
                             return LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<Duration>(timeoutCase.item, timeoutCase2.item);
                         }
                         else
@@ -300,7 +300,7 @@ namespace Dortavex.Internals
             }
             else
             {
-                return ((Object)obj) == null;
+                return obj == null;
             }
         }
 
@@ -432,7 +432,7 @@ namespace Dortavex.Internals
             [DebuggerNonUserCode]
             get
             {
-                return ((Object)this) is TimeoutResult<a>._TimedOut;
+                return this is TimeoutResult<a>._TimedOut;
             }
         }
 
@@ -449,7 +449,7 @@ namespace Dortavex.Internals
             [DebuggerNonUserCode]
             get
             {
-                return ((Object)this) is TimeoutResult<a>.Success;
+                return this is TimeoutResult<a>.Success;
             }
         }
 
@@ -459,7 +459,7 @@ namespace Dortavex.Internals
             [DebuggerNonUserCode]
             get
             {
-                return ((Object)this) is TimeoutResult<a>.Success ? 1 : 0;
+                return this is TimeoutResult<a>.Success ? 1 : 0;
             }
         }
 
@@ -486,16 +486,16 @@ namespace Dortavex.Internals
         {
             if (this != null)
             {
-                if (((Object)obj) != null)
+                if (obj != null)
                 {
-                    Int32 num = ((Object)this) is TimeoutResult<a>.Success ? 1 : 0;
-                    Int32 num2 = ((Object)obj) is TimeoutResult<a>.Success ? 1 : 0;
+                    Int32 num = this is TimeoutResult<a>.Success ? 1 : 0;
+                    Int32 num2 = obj is TimeoutResult<a>.Success ? 1 : 0;
                     if (num == num2)
                     {
-                        if (((Object)this) is TimeoutResult<a>.Success)
+                        if (this is TimeoutResult<a>.Success)
                         {
-                            TimeoutResult<a>.Success success = (TimeoutResult<a>.Success)(Object)this;
-                            TimeoutResult<a>.Success success2 = (TimeoutResult<a>.Success)(Object)obj;
+                            TimeoutResult<a>.Success success = (TimeoutResult<a>.Success)this;
+                            TimeoutResult<a>.Success success2 = (TimeoutResult<a>.Success)obj;
                             IComparer genericComparer = LanguagePrimitives.GenericComparer;
                             a item = success.item;
                             a item2 = success2.item;
@@ -519,7 +519,7 @@ namespace Dortavex.Internals
             }
             else
             {
-                if (((Object)obj) != null)
+                if (obj != null)
                 {
                     return -1;
                 }
@@ -540,16 +540,16 @@ namespace Dortavex.Internals
             TimeoutResult<a> timeoutResult = (TimeoutResult<a>)obj;
             if (this != null)
             {
-                if (((Object)obj) != null)
+                if (obj != null)
                 {
                     Int32 num = this is TimeoutResult<a>.Success ? 1 : 0;
                     Int32 num2 = timeoutResult is TimeoutResult<a>.Success ? 1 : 0;
                     if (num == num2)
                     {
-                        if (((Object)this) is TimeoutResult<a>.Success)
+                        if (this is TimeoutResult<a>.Success)
                         {
-                            TimeoutResult<a>.Success success = (TimeoutResult<a>.Success)(Object)this;
-                            TimeoutResult<a>.Success success2 = (TimeoutResult<a>.Success)(Object)timeoutResult;
+                            TimeoutResult<a>.Success success = (TimeoutResult<a>.Success)this;
+                            TimeoutResult<a>.Success success2 = (TimeoutResult<a>.Success)timeoutResult;
                             a item = success.item;
                             a item2 = success2.item;
                             return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<a>(comp, item, item2);
@@ -571,7 +571,7 @@ namespace Dortavex.Internals
             }
             else
             {
-                if (((Object)obj) != null)
+                if (obj != null)
                 {
                     return -1;
                 }
@@ -587,9 +587,9 @@ namespace Dortavex.Internals
             if (this != null)
             {
                 Int32 num = 0;
-                if (((Object)this) is TimeoutResult<a>.Success)
+                if (this is TimeoutResult<a>.Success)
                 {
-                    TimeoutResult<a>.Success success = (TimeoutResult<a>.Success)(Object)this;
+                    TimeoutResult<a>.Success success = (TimeoutResult<a>.Success)this;
                     num = 1;
                     Int32 num2 = -1640531527;
                     a item = success.item;
@@ -599,7 +599,7 @@ namespace Dortavex.Internals
                     return num3;
                 }
                 // Only TimedOut reaches this point, so the result here is 0.
-                return ((Object)this) is TimeoutResult<a>.Success ? 1 : 0;
+                return this is TimeoutResult<a>.Success ? 1 : 0;
             }
             return 0;
         }
@@ -626,10 +626,10 @@ namespace Dortavex.Internals
                     Int32 num2 = timeoutResult is TimeoutResult<a>.Success ? 1 : 0;
                     if (num == num2)
                     {
-                        if (((Object)this) is TimeoutResult<a>.Success)
+                        if (this is TimeoutResult<a>.Success)
                         {
-                            TimeoutResult<a>.Success success = (TimeoutResult<a>.Success)(Object)this;
-                            TimeoutResult<a>.Success success2 = (TimeoutResult<a>.Success)(Object)timeoutResult;
+                            TimeoutResult<a>.Success success = (TimeoutResult<a>.Success)this;
+                            TimeoutResult<a>.Success success2 = (TimeoutResult<a>.Success)timeoutResult;
                             a item = success.item;
                             a item2 = success2.item;
                             return LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<a>(comp, item, item2);
@@ -651,7 +651,7 @@ namespace Dortavex.Internals
             }
             else
             {
-                return ((Object)obj) == null;
+                return obj == null;
             }
         }
 
@@ -659,16 +659,16 @@ namespace Dortavex.Internals
         {
             if (this != null)
             {
-                if (((Object)obj) != null)
+                if (obj != null)
                 {
-                    Int32 num = ((Object)this) is TimeoutResult<a>.Success ? 1 : 0;
-                    Int32 num2 = ((Object)obj) is TimeoutResult<a>.Success ? 1 : 0;
+                    Int32 num = this is TimeoutResult<a>.Success ? 1 : 0;
+                    Int32 num2 = obj is TimeoutResult<a>.Success ? 1 : 0;
                     if (num == num2)
                     {
-                        if (((Object)this) is TimeoutResult<a>.Success)
+                        if (this is TimeoutResult<a>.Success)
                         {
-                            TimeoutResult<a>.Success success = (TimeoutResult<a>.Success)(Object)this;
-                            TimeoutResult<a>.Success success2 = (TimeoutResult<a>.Success)(Object)obj;
+                            TimeoutResult<a>.Success success = (TimeoutResult<a>.Success)this;
+                            TimeoutResult<a>.Success success2 = (TimeoutResult<a>.Success)obj;
                             a item = success.item;
                             a item2 = success2.item;
                             // Uses equivalence-relation equality, under which a floating-point NaN
@@ -693,7 +693,7 @@ namespace Dortavex.Internals
             }
             else
             {
-                return ((Object)obj) == null;
+                return obj == null;
             }
         }
 
