@@ -202,12 +202,9 @@ namespace Dortavex.Internals
                 {
                     Timeout._Timeout timeoutCase = (Timeout._Timeout)this;
                     num = 1;
-                    Int32 num2 = -1640531527;
-                    Duration item = timeoutCase.item;
                     // With num = 1 the mix term is (1 << 6) + (1 >> 2) = 64. The hash is therefore
                     // -1640531527 + payloadHash + 64, and a payload hash of 0 gives -1640531463.
-                    Int32 num3 = num2 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<Duration>(comp, item) + ((num << 6) + (num >> 2)));
-                    return num3;
+                    return -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<Duration>(comp, timeoutCase.item) + ((num << 6) + (num >> 2)));
                 }
                 // Only Infinite reaches this point, so the result here is 0.
                 return this is Timeout._Timeout ? 1 : 0;
@@ -233,8 +230,7 @@ namespace Dortavex.Internals
             if (this != null)
             {
                 Timeout timeout = obj as Timeout;
-                bool flag = timeout != null;
-                if (flag)
+                if (timeout != null)
                 {
                     Int32 num = this is Timeout._Timeout ? 1 : 0;
                     Int32 num2 = timeout is Timeout._Timeout ? 1 : 0;
@@ -309,8 +305,7 @@ namespace Dortavex.Internals
         {
             // Null or any other type gives false. Everything else goes to the typed Equals.
             Timeout timeout = obj as Timeout;
-            bool flag = timeout != null;
-            if (flag)
+            if (timeout != null)
             {
                 return Equals(timeout);
             }
@@ -496,10 +491,7 @@ namespace Dortavex.Internals
                         {
                             TimeoutResult<a>.Success success = (TimeoutResult<a>.Success)this;
                             TimeoutResult<a>.Success success2 = (TimeoutResult<a>.Success)obj;
-                            IComparer genericComparer = LanguagePrimitives.GenericComparer;
-                            a item = success.item;
-                            a item2 = success2.item;
-                            return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<a>(genericComparer, item, item2);
+                            return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<a>(LanguagePrimitives.GenericComparer, success.item, success2.item);
                         }
                         else
                         {
@@ -550,9 +542,7 @@ namespace Dortavex.Internals
                         {
                             TimeoutResult<a>.Success success = (TimeoutResult<a>.Success)this;
                             TimeoutResult<a>.Success success2 = (TimeoutResult<a>.Success)timeoutResult;
-                            a item = success.item;
-                            a item2 = success2.item;
-                            return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<a>(comp, item, item2);
+                            return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<a>(comp, success.item, success2.item);
                         }
                         else
                         {
@@ -591,12 +581,9 @@ namespace Dortavex.Internals
                 {
                     TimeoutResult<a>.Success success = (TimeoutResult<a>.Success)this;
                     num = 1;
-                    Int32 num2 = -1640531527;
-                    a item = success.item;
                     // With num = 1 the mix term is 64, so the hash is -1640531527 + valueHash +
                     // 64. A value hashing to 0 gives -1640531463.
-                    Int32 num3 = num2 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<a>(comp, item) + ((num << 6) + (num >> 2)));
-                    return num3;
+                    return -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<a>(comp, success.item) + ((num << 6) + (num >> 2)));
                 }
                 // Only TimedOut reaches this point, so the result here is 0.
                 return this is TimeoutResult<a>.Success ? 1 : 0;
@@ -619,8 +606,7 @@ namespace Dortavex.Internals
             if (this != null)
             {
                 TimeoutResult<a> timeoutResult = obj as TimeoutResult<a>;
-                bool flag = timeoutResult != null;
-                if (flag)
+                if (timeoutResult != null)
                 {
                     Int32 num = this is TimeoutResult<a>.Success ? 1 : 0;
                     Int32 num2 = timeoutResult is TimeoutResult<a>.Success ? 1 : 0;
@@ -630,9 +616,7 @@ namespace Dortavex.Internals
                         {
                             TimeoutResult<a>.Success success = (TimeoutResult<a>.Success)this;
                             TimeoutResult<a>.Success success2 = (TimeoutResult<a>.Success)timeoutResult;
-                            a item = success.item;
-                            a item2 = success2.item;
-                            return LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<a>(comp, item, item2);
+                            return LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<a>(comp, success.item, success2.item);
                         }
                         else
                         {
@@ -669,12 +653,10 @@ namespace Dortavex.Internals
                         {
                             TimeoutResult<a>.Success success = (TimeoutResult<a>.Success)this;
                             TimeoutResult<a>.Success success2 = (TimeoutResult<a>.Success)obj;
-                            a item = success.item;
-                            a item2 = success2.item;
                             // Uses equivalence-relation equality, under which a floating-point NaN
                             // equals itself. Equals(Object, IEqualityComparer) instead does
                             // whatever comp does with NaN.
-                            return LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<a>(item, item2);
+                            return LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<a>(success.item, success2.item);
                         }
                         else
                         {
@@ -702,8 +684,7 @@ namespace Dortavex.Internals
         {
             // A TimeoutResult of another type argument fails this cast and so is never equal.
             TimeoutResult<a> timeoutResult = obj as TimeoutResult<a>;
-            bool flag = timeoutResult != null;
-            if (flag)
+            if (timeoutResult != null)
             {
                 return Equals(timeoutResult);
             }
