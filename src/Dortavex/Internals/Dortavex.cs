@@ -96,9 +96,9 @@ namespace Dortavex.Internals
             {
                 if (obj != null)
                 {
-                    Int32 num = this is Timeout._Timeout ? 1 : 0;
-                    Int32 num2 = obj is Timeout._Timeout ? 1 : 0;
-                    if (num == num2)
+                    Int32 thisTag = this is Timeout._Timeout ? 1 : 0;
+                    Int32 otherTag = obj is Timeout._Timeout ? 1 : 0;
+                    if (thisTag == otherTag)
                     {
                         if (this is Timeout._Timeout)
                         {
@@ -116,7 +116,7 @@ namespace Dortavex.Internals
                         // Tags are 0 and 1, so this is -1 or 1. For example, Infinite against any
                         // duration gives 0 - 1 = -1, which places Infinite first even though it is
                         // the longer wait.
-                        return num - num2;
+                        return thisTag - otherTag;
                     }
                 }
                 else
@@ -154,9 +154,9 @@ namespace Dortavex.Internals
             {
                 if (obj != null)
                 {
-                    Int32 num = this is Timeout._Timeout ? 1 : 0;
-                    Int32 num2 = timeout is Timeout._Timeout ? 1 : 0;
-                    if (num == num2)
+                    Int32 thisTag = this is Timeout._Timeout ? 1 : 0;
+                    Int32 otherTag = timeout is Timeout._Timeout ? 1 : 0;
+                    if (thisTag == otherTag)
                     {
                         if (this is Timeout._Timeout)
                         {
@@ -171,7 +171,7 @@ namespace Dortavex.Internals
                     }
                     else
                     {
-                        return num - num2;
+                        return thisTag - otherTag;
                     }
                 }
                 else
@@ -197,14 +197,14 @@ namespace Dortavex.Internals
         {
             if (this != null)
             {
-                Int32 num = 0;
+                Int32 tag = 0;
                 if (this is Timeout._Timeout)
                 {
                     Timeout._Timeout timeoutCase = (Timeout._Timeout)this;
-                    num = 1;
-                    // With num = 1 the mix term is (1 << 6) + (1 >> 2) = 64. The hash is therefore
+                    tag = 1;
+                    // With tag = 1 the mix term is (1 << 6) + (1 >> 2) = 64. The hash is therefore
                     // -1640531527 + payloadHash + 64, and a payload hash of 0 gives -1640531463.
-                    return -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<Duration>(comp, timeoutCase.item) + ((num << 6) + (num >> 2)));
+                    return -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<Duration>(comp, timeoutCase.item) + ((tag << 6) + (tag >> 2)));
                 }
                 // Only Infinite reaches this point, so the result here is 0.
                 return this is Timeout._Timeout ? 1 : 0;
@@ -232,9 +232,9 @@ namespace Dortavex.Internals
                 Timeout timeout = obj as Timeout;
                 if (timeout != null)
                 {
-                    Int32 num = this is Timeout._Timeout ? 1 : 0;
-                    Int32 num2 = timeout is Timeout._Timeout ? 1 : 0;
-                    if (num == num2)
+                    Int32 thisTag = this is Timeout._Timeout ? 1 : 0;
+                    Int32 otherTag = timeout is Timeout._Timeout ? 1 : 0;
+                    if (thisTag == otherTag)
                     {
                         if (this is Timeout._Timeout)
                         {
@@ -269,9 +269,9 @@ namespace Dortavex.Internals
             {
                 if (obj != null)
                 {
-                    Int32 num = this is Timeout._Timeout ? 1 : 0;
-                    Int32 num2 = obj is Timeout._Timeout ? 1 : 0;
-                    if (num == num2)
+                    Int32 thisTag = this is Timeout._Timeout ? 1 : 0;
+                    Int32 otherTag = obj is Timeout._Timeout ? 1 : 0;
+                    if (thisTag == otherTag)
                     {
                         if (this is Timeout._Timeout)
                         {
@@ -483,9 +483,9 @@ namespace Dortavex.Internals
             {
                 if (obj != null)
                 {
-                    Int32 num = this is TimeoutResult<a>.Success ? 1 : 0;
-                    Int32 num2 = obj is TimeoutResult<a>.Success ? 1 : 0;
-                    if (num == num2)
+                    Int32 thisTag = this is TimeoutResult<a>.Success ? 1 : 0;
+                    Int32 otherTag = obj is TimeoutResult<a>.Success ? 1 : 0;
+                    if (thisTag == otherTag)
                     {
                         if (this is TimeoutResult<a>.Success)
                         {
@@ -501,7 +501,7 @@ namespace Dortavex.Internals
                     else
                     {
                         // For example, TimedOut against any Success gives 0 - 1 = -1.
-                        return num - num2;
+                        return thisTag - otherTag;
                     }
                 }
                 else
@@ -534,9 +534,9 @@ namespace Dortavex.Internals
             {
                 if (obj != null)
                 {
-                    Int32 num = this is TimeoutResult<a>.Success ? 1 : 0;
-                    Int32 num2 = timeoutResult is TimeoutResult<a>.Success ? 1 : 0;
-                    if (num == num2)
+                    Int32 thisTag = this is TimeoutResult<a>.Success ? 1 : 0;
+                    Int32 otherTag = timeoutResult is TimeoutResult<a>.Success ? 1 : 0;
+                    if (thisTag == otherTag)
                     {
                         if (this is TimeoutResult<a>.Success)
                         {
@@ -551,7 +551,7 @@ namespace Dortavex.Internals
                     }
                     else
                     {
-                        return num - num2;
+                        return thisTag - otherTag;
                     }
                 }
                 else
@@ -576,14 +576,14 @@ namespace Dortavex.Internals
         {
             if (this != null)
             {
-                Int32 num = 0;
+                Int32 tag = 0;
                 if (this is TimeoutResult<a>.Success)
                 {
                     TimeoutResult<a>.Success success = (TimeoutResult<a>.Success)this;
-                    num = 1;
-                    // With num = 1 the mix term is 64, so the hash is -1640531527 + valueHash +
+                    tag = 1;
+                    // With tag = 1 the mix term is 64, so the hash is -1640531527 + valueHash +
                     // 64. A value hashing to 0 gives -1640531463.
-                    return -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<a>(comp, success.item) + ((num << 6) + (num >> 2)));
+                    return -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<a>(comp, success.item) + ((tag << 6) + (tag >> 2)));
                 }
                 // Only TimedOut reaches this point, so the result here is 0.
                 return this is TimeoutResult<a>.Success ? 1 : 0;
@@ -608,9 +608,9 @@ namespace Dortavex.Internals
                 TimeoutResult<a> timeoutResult = obj as TimeoutResult<a>;
                 if (timeoutResult != null)
                 {
-                    Int32 num = this is TimeoutResult<a>.Success ? 1 : 0;
-                    Int32 num2 = timeoutResult is TimeoutResult<a>.Success ? 1 : 0;
-                    if (num == num2)
+                    Int32 thisTag = this is TimeoutResult<a>.Success ? 1 : 0;
+                    Int32 otherTag = timeoutResult is TimeoutResult<a>.Success ? 1 : 0;
+                    if (thisTag == otherTag)
                     {
                         if (this is TimeoutResult<a>.Success)
                         {
@@ -645,9 +645,9 @@ namespace Dortavex.Internals
             {
                 if (obj != null)
                 {
-                    Int32 num = this is TimeoutResult<a>.Success ? 1 : 0;
-                    Int32 num2 = obj is TimeoutResult<a>.Success ? 1 : 0;
-                    if (num == num2)
+                    Int32 thisTag = this is TimeoutResult<a>.Success ? 1 : 0;
+                    Int32 otherTag = obj is TimeoutResult<a>.Success ? 1 : 0;
+                    if (thisTag == otherTag)
                     {
                         if (this is TimeoutResult<a>.Success)
                         {
